@@ -152,7 +152,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
             Session.Remove("petadmin");
             Session.Abandon();
             System.Web.Security.FormsAuthentication.SignOut();
-            Response.Redirect("~/providers/login.aspx");
+            Response.Redirect("~/providers/Login.aspx");
         }
         catch (Exception ex)
         {

@@ -1,0 +1,2 @@
+CREATE TABLE Accounts (id INTEGER PRIMARY KEY, email TEXT NOT NULL UNIQUE, password TEXT NOT NULL);
+CREATE TABLE Professionals (id INTEGER PRIMARY KEY, accountid INTEGER NOT NULL REFERENCES Accounts(id), firstname TEXT, lastname TEXT);

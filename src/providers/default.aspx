@@ -1,0 +1,1 @@
+<%@ Page Language="C#" MasterPageFile="~/providers/provider_newlook_fullwidth.master" %>
