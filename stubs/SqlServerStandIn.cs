@@ -1,5 +1,4 @@
-// Stand-in for SQL Server: hands the T-SQL that LINQ to SQL writes to SQLite (Mono.Data.Sqlite),
-// turning "SELECT TOP (n) ..." into "SELECT ... LIMIT n"; all else goes through unchanged.
+// Stand-in for SQL Server: hands LINQ to SQL's T-SQL to SQLite unchanged but for "SELECT TOP (n) ..." → "SELECT ... LIMIT n".
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;

@@ -1,8 +1,10 @@
+using System.Web.UI.WebControls;
+
 public partial class Controls_CreateUser
 {
-    protected global::System.Web.UI.WebControls.Panel loginPanel;
-    protected global::System.Web.UI.WebControls.TextBox email;
-    protected global::System.Web.UI.WebControls.TextBox password;
-    protected global::System.Web.UI.WebControls.Button loginButton;
-    protected global::System.Web.UI.WebControls.Label message;
+    protected Panel loginPanel;
+    protected TextBox email;
+    protected TextBox password;
+    protected Button loginButton;
+    protected Label message;
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Web;
 using System.Web.Profile;
 using System.Web.Security;
@@ -55,7 +56,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
                 loadformdata();
             }
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -83,7 +84,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
 
-            if (Request.QueryString["accountid"] != null)
+            if (Request.QueryString["accountid"] != null && new PetDataContext().Accounts.Any(o => o.id == int.Parse(Request.QueryString["accountid"].ToString()) && o.email == Page.User.Identity.Name))
             {
 
                 Session["petlogProvider"] = Request.QueryString["accountid"].ToString();
@@ -95,7 +96,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
 
             practicesDropDown.DataBind();
 
-            if (Request.QueryString["professionalid"] != null)
+            if (Request.QueryString["professionalid"] != null && practicesDropDown.Items.FindByValue(Request.QueryString["professionalid"].ToString()) != null)
             {
                 practicesDropDown.Items.FindByValue(Request.QueryString["professionalid"].ToString()).Selected = true;
             }
@@ -131,7 +132,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
                     pagestr = "clients.aspx";
                 }
             }
-            string accountidstr = "";
+            string accountidstr = (string)Session["petlogProvider"];
             if (Request.QueryString["accountid"] != null)
             {
                 accountidstr = Request.QueryString["accountid"].ToString();
@@ -139,7 +140,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
             Response.Redirect("~/providers/" + pagestr + "?accountid=" + accountidstr + "&professionalid=" + ProfessionalID.ToString() + "" + str + "");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -154,7 +155,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
             System.Web.Security.FormsAuthentication.SignOut();
             Response.Redirect("~/providers/Login.aspx");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -165,9 +166,9 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
-            Response.Redirect("~/providers/default.aspx?accountid=" + Request.QueryString["accountid"].ToString() + "&professionalid=" + ProfessionalID.ToString() + "&view=profile");
+            Response.Redirect("~/providers/default.aspx?accountid=" + Session["petlogProvider"] + "&professionalid=" + ProfessionalID.ToString() + "&view=profile");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -178,9 +179,9 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
-            Response.Redirect("~/providers/default.aspx?accountid=" + Request.QueryString["accountid"].ToString() + "&professionalid=" + ProfessionalID.ToString() + "&view=info");
+            Response.Redirect("~/providers/default.aspx?accountid=" + Session["petlogProvider"] + "&professionalid=" + ProfessionalID.ToString() + "&view=info");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -191,9 +192,9 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
-            Response.Redirect("~/providers/clients.aspx?accountid=" + Request.QueryString["accountid"].ToString() + "&professionalid=" + ProfessionalID.ToString() + "&view=clients");
+            Response.Redirect("~/providers/clients.aspx?accountid=" + Session["petlogProvider"] + "&professionalid=" + ProfessionalID.ToString() + "&view=clients");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }
@@ -204,9 +205,9 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
-            Response.Redirect("~/providers/add_appointments.aspx?accountid=" + Request.QueryString["accountid"].ToString() + "&professionalid=" + ProfessionalID.ToString() + "&view=appointments", true);
+            Response.Redirect("~/providers/add_appointments.aspx?accountid=" + Session["petlogProvider"] + "&professionalid=" + ProfessionalID.ToString() + "&view=appointments", true);
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is ThreadAbortException))
         {
             userprofileservice.Sendemailwithexception(ex.Message, ex.StackTrace);
         }

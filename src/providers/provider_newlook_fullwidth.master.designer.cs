@@ -1,10 +1,13 @@
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
 public partial class providers_provider_newlook_fullwidth
 {
-    protected global::System.Web.UI.WebControls.DropDownList practicesDropDown;
-    protected global::System.Web.UI.HtmlControls.HtmlGenericControl wiardmenuctrl;
-    protected global::System.Web.UI.HtmlControls.HtmlAnchor staff;
-    protected global::System.Web.UI.HtmlControls.HtmlAnchor pactinfo;
-    protected global::System.Web.UI.HtmlControls.HtmlAnchor clients;
-    protected global::System.Web.UI.HtmlControls.HtmlAnchor calendar;
-    protected global::System.Web.UI.WebControls.LinkButton LinkLogout;
+    protected DropDownList practicesDropDown;
+    protected HtmlGenericControl wiardmenuctrl;
+    protected HtmlAnchor staff;
+    protected HtmlAnchor pactinfo;
+    protected HtmlAnchor clients;
+    protected HtmlAnchor calendar;
+    protected LinkButton LinkLogout;
 }
