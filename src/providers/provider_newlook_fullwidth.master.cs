@@ -46,7 +46,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
             {
                 if (Request.QueryString["view"].ToString() == "appointments" || Request.QueryString["view"].ToString() == "clients")
                 {
-                    wiardmenuctrl.Visible = false;
+                    wizardmenuctrl.Visible = false;
                 }
 
             }

@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 public partial class providers_provider_newlook_fullwidth
 {
     protected DropDownList practicesDropDown;
-    protected HtmlGenericControl wiardmenuctrl;
+    protected HtmlGenericControl wizardmenuctrl;
     protected HtmlAnchor staff;
     protected HtmlAnchor pactinfo;
     protected HtmlAnchor clients;
