@@ -174,7 +174,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         }
     }
 
-    protected void pactinfo_onserverclick(object sender, EventArgs e)
+    protected void practiceinfo_onserverclick(object sender, EventArgs e)
     {
         try
         {

@@ -6,7 +6,7 @@ public partial class providers_provider_newlook_fullwidth
     protected DropDownList practicesDropDown;
     protected HtmlGenericControl wizardmenuctrl;
     protected HtmlAnchor staff;
-    protected HtmlAnchor pactinfo;
+    protected HtmlAnchor practiceinfo;
     protected HtmlAnchor clients;
     protected HtmlAnchor calendar;
     protected LinkButton LinkLogout;
