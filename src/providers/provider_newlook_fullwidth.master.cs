@@ -114,13 +114,13 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
         try
         {
 
-            string str = "";
+            string viewstr = "";
             string pagestr = "";
             if (Request.QueryString["view"] != null)
             {
                 if (Request.QueryString["view"].ToString() == "appointments")
                 {
-                    str = "&view=appointments";
+                    viewstr = "&view=appointments";
                     pagestr = "add_appointments.aspx";
                 }
             }
@@ -128,7 +128,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
             {
                 if (Request.QueryString["view"].ToString() == "clients")
                 {
-                    str = "&view=clients";
+                    viewstr = "&view=clients";
                     pagestr = "clients.aspx";
                 }
             }
@@ -138,7 +138,7 @@ public partial class providers_provider_newlook_fullwidth : System.Web.UI.Master
                 accountidstr = Request.QueryString["accountid"].ToString();
             }
             ProfessionalID = int.Parse(practicesDropDown.SelectedValue);
-            Response.Redirect("~/providers/" + pagestr + "?accountid=" + accountidstr + "&professionalid=" + ProfessionalID.ToString() + "" + str + "");
+            Response.Redirect("~/providers/" + pagestr + "?accountid=" + accountidstr + "&professionalid=" + ProfessionalID.ToString() + viewstr);
         }
         catch (Exception ex) when (!(ex is ThreadAbortException))
         {
